@@ -16,7 +16,7 @@ namespace ArchiveDataCheckTool.Common
         /// 设置默认值
         /// </summary>
         /// <param name="dataRules">配置项</param>
-        public static void SetDefaultValueIfEmpty<T>(T entity, DataRules dataRules)
+        public static void SetDefaultValueIfEmpty<T>(this T entity, DataRules dataRules)
         {
             if (GetPropertyValue(entity, dataRules.Code, out object data))
             {
