@@ -199,7 +199,8 @@ namespace ArchiveDataCheckTool.DB
                 string sqlString = "SELECT * FROM " + typeof(T).Name + " ";
                 if (typeof(T) == typeof(AcquisitionProject))
                 {
-                    sqlString = "SELECT ROW_NUMBER() OVER (ORDER BY CreateTime desc) AS OrderIndex,* FROM " + typeof(T).Name + " ";
+                    var str = string.Join(", ", typeof(T).GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.Name != "OrderIndex").Select(p => p.Name));
+                    sqlString = "SELECT ROW_NUMBER() OVER (ORDER BY CreateTime desc) AS OrderIndex," + str + " FROM " + typeof(T).Name + " ";
                 }
                 if (!string.IsNullOrWhiteSpace(filter)) { sqlString = sqlString + " Where " + filter; }
                 command.CommandText = sqlString;

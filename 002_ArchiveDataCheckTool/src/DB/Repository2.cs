@@ -220,7 +220,8 @@ public class Repository2
             string sqlQuery = "SELECT * FROM " + typeof(T).Name + " ";
             if (typeof(T) == typeof(AcquisitionProject))
             {
-                sqlQuery = "SELECT ROW_NUMBER() OVER (ORDER BY CreateTime desc) AS OrderIndex,* FROM " + typeof(T).Name + " ";
+                string propertiesStr = string.Join(", ", typeof(T).GetProperties(BindingFlags.Instance | BindingFlags.Public).Where(p => p.Name != "OrderIndex").Select(p => p.Name));
+                sqlQuery = "SELECT ROW_NUMBER() OVER (ORDER BY CreateTime desc) AS OrderIndex," + propertiesStr + " FROM " + typeof(T).Name + " ";
             }
             if (!string.IsNullOrWhiteSpace(filter))
             {
