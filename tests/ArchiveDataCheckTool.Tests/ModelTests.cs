@@ -143,7 +143,7 @@ public class ModelTests
     public void DataSetTreeModelRaisesPropertyChanged()
     {
         var node = new DataSetTreeModel();
-        var changed = new List<string?>();
+        var changed = new List<string>();
         node.PropertyChanged += (_, e) => changed.Add(e.PropertyName);
 
         node.Name = "卷1";

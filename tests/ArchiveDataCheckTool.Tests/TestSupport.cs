@@ -29,7 +29,7 @@ internal sealed class ConfigOverride : IDisposable
     private readonly string _path;
     private readonly string _original;
 
-    public ConfigOverride(string name, string? content)
+    public ConfigOverride(string name, string content)
     {
         _path = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", name);
         _original = File.ReadAllText(_path);
