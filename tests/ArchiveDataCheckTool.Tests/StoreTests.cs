@@ -30,6 +30,7 @@ public class StoreTests
         var page = repository.QueryPaged(2, 2, "FilesCount = 3", "CreateTime desc");
         Assert.Equal((3, 2, 2), (page.TotalCount, page.PageCount, page.PageIndex));
         Assert.Equal(3L, Assert.Single(page.Items).OrderIndex);
+        Assert.Equal(new[] { "p21", "p32", "p13" }, repository.QueryPaged(1, 3).Items.Select(p => p.Id + p.OrderIndex));
 
         var first = repository.QueryById("p1");
         first.ProjectName = "改";
@@ -63,6 +64,7 @@ public class StoreTests
         Assert.Equal(new long[] { 1, 2 }, repository.QueryAll<AcquisitionProject>().Select(p => p.OrderIndex));
         var page = repository.QueryPaged<AcquisitionProject>(2, 1, "", "CreateTime desc");
         Assert.Equal((2, 2, "p1", 2L), (page.TotalCount, page.PageCount, page.Items.Single().Id, page.Items.Single().OrderIndex));
+        Assert.Equal(new[] { "p21", "p12" }, repository.QueryPaged<AcquisitionProject>(1, 2).Items.Select(p => p.Id + p.OrderIndex));
 
         repository.Insert(new List<MsgModel> { new MsgModel { Id = "m1", ProjectId = "p1", Msg = "a" }, new MsgModel { Id = "m2", ProjectId = "p2", Msg = "b" } });
         Assert.Equal("m2", repository.QueryFirstOrDefault<MsgModel>("ProjectId = @id", new[] { new SqliteParameter("@id", "p2") }).Id);

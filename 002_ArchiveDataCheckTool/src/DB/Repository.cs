@@ -364,9 +364,10 @@ namespace ArchiveDataCheckTool.DB
                 if (typeof(T) == typeof(AcquisitionProject))
                 {
                     var str = string.Join(", ", properties.Where(p => p.Name != "OrderIndex").Select(p => p.Name));
+                    var rowOrder = string.IsNullOrEmpty(orderby) ? "CreateTime desc" : orderby;
                     command.CommandText = string.IsNullOrWhiteSpace(filter) ?
-                                      $"SELECT ROW_NUMBER() OVER (ORDER BY {orderby}) AS OrderIndex,{str} FROM {tableName} " :
-                                      $"SELECT ROW_NUMBER() OVER (ORDER BY {orderby}) AS OrderIndex,{str} FROM {tableName} WHERE {filter} ";
+                                      $"SELECT ROW_NUMBER() OVER (ORDER BY {rowOrder}) AS OrderIndex,{str} FROM {tableName} " :
+                                      $"SELECT ROW_NUMBER() OVER (ORDER BY {rowOrder}) AS OrderIndex,{str} FROM {tableName} WHERE {filter} ";
                 }
                 if (!string.IsNullOrEmpty(orderby))
                 {

@@ -384,10 +384,11 @@ public class Repository2
             if (typeof(T) == typeof(AcquisitionProject))
             {
                 string propertiesStr = string.Join(", ", properties.Where(p => p.Name != "OrderIndex").Select(p => p.Name));
+                string rowOrder = string.IsNullOrEmpty(orderby) ? "CreateTime desc" : orderby;
                 command.CommandText = string.IsNullOrWhiteSpace(filter) ?
-                    $"SELECT ROW_NUMBER() OVER (ORDER BY {orderby}) AS OrderIndex,{propertiesStr} FROM {name} "
+                    $"SELECT ROW_NUMBER() OVER (ORDER BY {rowOrder}) AS OrderIndex,{propertiesStr} FROM {name} "
                     :
-                    $"SELECT ROW_NUMBER() OVER (ORDER BY {orderby}) AS OrderIndex,{propertiesStr} FROM {name} WHERE {filter} ";
+                    $"SELECT ROW_NUMBER() OVER (ORDER BY {rowOrder}) AS OrderIndex,{propertiesStr} FROM {name} WHERE {filter} ";
             }
             // 排序
             if (!string.IsNullOrEmpty(orderby))
