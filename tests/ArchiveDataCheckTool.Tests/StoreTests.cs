@@ -90,10 +90,11 @@ public class StoreTests
         var factory = new SqlFactory();
 
         Assert.True(File.Exists("dasql.sqlite"));
-        Assert.Equal(1, factory.ExecuteNonQuery("INSERT INTO AcquisitionProject (Id, ProjectName) VALUES (@id, @name)",
-            new[] { new SqliteParameter("@id", "p1"), new SqliteParameter("@name", "一") }));
+        Assert.Equal(1, factory.ExecuteNonQuery("INSERT INTO AcquisitionProject (Id, ProjectName, FilesCount) VALUES (@id, @name, @count)",
+            new[] { new SqliteParameter("@id", "p1"), new SqliteParameter("@name", "一"), new SqliteParameter("@count", "5") }));
         Assert.Equal(1L, factory.ExecuteScalar("SELECT COUNT(*) FROM AcquisitionProject"));
-        var table = factory.GetDataTable("SELECT Id, ProjectName FROM AcquisitionProject WHERE Id = @id", new SqliteParameter("@id", "p1"));
-        Assert.Equal("一", Assert.Single(table.Rows.Cast<System.Data.DataRow>())["ProjectName"]);
+        var table = factory.GetDataTable("SELECT Id, ProjectName, FilesCount FROM AcquisitionProject WHERE Id = @id", new SqliteParameter("@id", "p1"));
+        var row = Assert.Single(table.Rows.Cast<System.Data.DataRow>());
+        Assert.Equal(("一", 5L), (row["ProjectName"], row["FilesCount"]));
     }
 }

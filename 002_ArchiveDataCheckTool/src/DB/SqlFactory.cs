@@ -49,7 +49,7 @@ namespace ArchiveDataCheckTool.DB
                     Type propertyType = property.PropertyType;
                     string columnType;
 
-                    if (propertyType == typeof(int))
+                    if (propertyType == typeof(int) || propertyType == typeof(long))
                     {
                         columnType = "INTEGER";
                     }
