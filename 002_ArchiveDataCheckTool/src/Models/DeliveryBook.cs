@@ -141,7 +141,7 @@ namespace ArchiveDataCheckTool.Models
             { "duration", this.Duration },
             { "photo_num", this.PhotoNum }
         };
-            foreach (var keyValuePair in map)
+            foreach (var keyValuePair in map.ToList())
             {
                 if (string.IsNullOrEmpty(keyValuePair.Value.ToString()) || keyValuePair.Value.ToString() == "0")
                 {

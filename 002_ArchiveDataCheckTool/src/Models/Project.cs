@@ -333,7 +333,7 @@ namespace ArchiveDataCheckTool.Models
             { "fileext", FileExt },
             { "duration", Duration }
     };
-            foreach (var kv in dict)
+            foreach (var kv in dict.ToList())
             {
                 if (string.IsNullOrEmpty(kv.Value.ToString()) || kv.Value.ToString()== "0")
                 {
