@@ -1681,7 +1681,7 @@ namespace ArchiveDataCheckTool.Common
             ".heic", ".png", ".jpg", ".gif", ".bmp", ".dib", ".jpeg", ".jpe", ".jfif", ".tif",
             ".tiff", ".tga", ".ico", ".nef", ".nrw", ".cr2", ".crw", ".pef", ".ptx", ".arw", ".srf",
             ".sr2", ".orf", ".dcs", ".kdc", ".raw", ".rw2", ".dng", ".ai", ".emf", ".eps", ".pbm", ".pct",
-            ".pcx", ".psd", ".sct", ".svg", ".svgz", ".wmf", ".dcr", ".raf", ".x3f", ".dcm", ".dpx", ".ps ", ".ps2",
+            ".pcx", ".psd", ".sct", ".svg", ".svgz", ".wmf", ".dcr", ".raf", ".x3f", ".dcm", ".dpx", ".ps", ".ps2",
             ".ps3", ".psb", ".mat", ".mrw", ".pcd", ".pcds", ".pict", ".mef"
         };
 
