@@ -4,8 +4,8 @@ set -euo pipefail
 cd "$(dirname "$0")"
 app="out/配置文件（请勿操作）"
 rm -rf out
-dotnet build 001_part/src/Launcher.csproj -c Release -o out
-dotnet publish 002_ArchiveDataCheckTool/src/ArchiveDataCheckTool.Customer.csproj -c Release -o "$app"
+dotnet build src/Launcher/Launcher.csproj -c Release -o out
+dotnet publish src/ArchiveDataCheckTool/ArchiveDataCheckTool.Customer.csproj -c Release -o "$app"
 # Off Windows the SDK names the apphost without .exe; the launcher starts the .exe name.
 if [ -f "$app/ArchiveDataCheckTool.Customer" ]; then
   cp -p "$app/ArchiveDataCheckTool.Customer" "$app/ArchiveDataCheckTool.Customer.exe"
