@@ -1127,12 +1127,6 @@ namespace ArchiveDataCheckTool.Common
         /// </summary>
         public const string MetadataUseTracks = "UseTracks";
 
-        /// <summary>
-        /// The text is lower-case with an underscore, unlike PascalCase neighbours such as
-        /// "IsTranscode", and the field name keeps that casing. String equality and the default
-        /// Dictionary comparer are ordinal and case-sensitive, so a source that spells it
-        /// "Export_UniqueId" will not match this key.
-        /// </summary>
         public const string Metadataexport_uniqueid = "export_uniqueid";
 
         /// <summary>
@@ -1203,299 +1197,72 @@ namespace ArchiveDataCheckTool.Common
 
         #region 错误码
 
-        /// <summary>
-        /// Every error number below is a const int, so it can serve as a switch case label and is
-        /// copied into calling code at build time. 100 is the lowest, and this class defines no _CN
-        /// or _EN text under its number.
-        /// </summary>
         public const int ErrorCode100_Code = 100;
-        /// <summary>
-        /// 101 is a bare number: this class gives it no Chinese or English wording, so a caller
-        /// that needs text for it gets none from here.
-        /// </summary>
         public const int ErrorCode101_Code = 101;
-        /// <summary>
-        /// 102 has no text here either; its value matches the digits in its name, as it does for
-        /// every field whose name lacks the _1 suffix.
-        /// </summary>
         public const int ErrorCode102_Code = 102;
-        /// <summary>
-        /// 103 closes the hundreds group, and none of 100 to 103 has a message pair in this class.
-        /// </summary>
         public const int ErrorCode103_Code = 103;
-        /// <summary>
-        /// 200 starts a run of consecutive values from 200 to 208, none of which has a message pair
-        /// in this class.
-        /// </summary>
         public const int ErrorCode200_Code = 200;
-        /// <summary>
-        /// 201 is the second value in that run and is defined only as a number.
-        /// </summary>
         public const int ErrorCode201_Code = 201;
-        /// <summary>
-        /// 202 is value only, like its neighbours in the run; integer division 202 / 100 gives 2,
-        /// the hundreds group it shares with 200 to 226.
-        /// </summary>
         public const int ErrorCode202_Code = 202;
-        /// <summary>
-        /// 203 follows 202 directly and comes before 204; no wording is defined for it here.
-        /// </summary>
         public const int ErrorCode203_Code = 203;
-        /// <summary>
-        /// 204 has no text, like the rest of the 2xx values, so only its number can be reported
-        /// from this class.
-        /// </summary>
         public const int ErrorCode204_Code = 204;
-        /// <summary>
-        /// 205 is another number in the consecutive 2xx run that has no Chinese or English
-        /// counterpart.
-        /// </summary>
         public const int ErrorCode205_Code = 205;
-        /// <summary>
-        /// 206 is defined only by its value; its name's digits and its value agree.
-        /// </summary>
         public const int ErrorCode206_Code = 206;
-        /// <summary>
-        /// 207 belongs to the same run and, like the others, has no text constant.
-        /// </summary>
         public const int ErrorCode207_Code = 207;
-        /// <summary>
-        /// 208 ends the consecutive run; the next value jumps to 226.
-        /// </summary>
         public const int ErrorCode208_Code = 208;
-        /// <summary>
-        /// 226 stands apart from the 200 to 208 run but falls in the same hundreds group, since 226
-        /// / 100 is 2 in integer division.
-        /// </summary>
         public const int ErrorCode226_Code = 226;
-        /// <summary>
-        /// 300 has a twin, ErrorCode300_1_Code, with the same value; the same pattern repeats for
-        /// 301, 302, 303 and 307.
-        /// </summary>
         public const int ErrorCode300_Code = 300;
-        /// <summary>
-        /// Equal to ErrorCode300_Code, so the two names cannot both be case labels in one switch,
-        /// which is a compile error, and a stored 300 cannot show which name produced it.
-        /// </summary>
         public const int ErrorCode300_1_Code = 300;
-        /// <summary>
-        /// 301 is paired with ErrorCode301_1_Code, which holds the same number.
-        /// </summary>
         public const int ErrorCode301_Code = 301;
-        /// <summary>
-        /// Same value as ErrorCode301_Code; a test for one also matches the other, because equality
-        /// sees only the number.
-        /// </summary>
         public const int ErrorCode301_1_Code = 301;
-        /// <summary>
-        /// 302 has the alias ErrorCode302_1_Code below it and no text in this class.
-        /// </summary>
         public const int ErrorCode302_Code = 302;
-        /// <summary>
-        /// Aliases ErrorCode302_Code; a Dictionary&lt;int, ...&gt; keyed by both would reject the
-        /// second Add with ArgumentException.
-        /// </summary>
         public const int ErrorCode302_1_Code = 302;
-        /// <summary>
-        /// 303 is the last of four consecutive values that each have a _1 twin.
-        /// </summary>
         public const int ErrorCode303_Code = 303;
-        /// <summary>
-        /// Shares 303 with ErrorCode303_Code; the _1 suffix lives only in the name and never
-        /// reaches the value.
-        /// </summary>
         public const int ErrorCode303_1_Code = 303;
-        /// <summary>
-        /// 304 has no _1 twin, unlike 300 to 303, and no text in this class.
-        /// </summary>
         public const int ErrorCode304_Code = 304;
-        /// <summary>
-        /// 305 is defined as a number only, with neither a twin nor a message.
-        /// </summary>
         public const int ErrorCode305_Code = 305;
-        /// <summary>
-        /// 306 follows 305 with the same shape: one name, one value, no text.
-        /// </summary>
         public const int ErrorCode306_Code = 306;
-        /// <summary>
-        /// 307 is the last number that has a _1 twin.
-        /// </summary>
         public const int ErrorCode307_Code = 307;
-        /// <summary>
-        /// Identical to ErrorCode307_Code at 307; putting one name in place of the other changes
-        /// nothing a caller can observe.
-        /// </summary>
         public const int ErrorCode307_1_Code = 307;
-        /// <summary>
-        /// 308 ends the 3xx group; no 3xx value has a message pair.
-        /// </summary>
         public const int ErrorCode308_Code = 308;
-        /// <summary>
-        /// 400 is the first number with texts, ErrorCode400_CN and ErrorCode400_EN. Those strings
-        /// have a $ prefix with no holes, which C# 10 accepts in a const because every part is
-        /// constant, so they behave as plain literals. They are tied to this number only by the
-        /// shared digits in their names.
-        /// </summary>
         public const int ErrorCode400_Code = 400;
-        /// <summary>
-        /// 401's texts are ErrorCode401_CN and ErrorCode401_EN ("Unauthorized"); changing this
-        /// value would leave both texts under the old number in their names.
-        /// </summary>
         public const int ErrorCode401_Code = 401;
-        /// <summary>
-        /// 403 has both a Chinese and an English text; the English texts for the numbered codes
-        /// read as the standard HTTP reason phrases, here "Forbidden".
-        /// </summary>
         public const int ErrorCode403_Code = 403;
-        /// <summary>
-        /// 404 is paired with ErrorCode404_CN and ErrorCode404_EN ("Not Found").
-        /// </summary>
         public const int ErrorCode404_Code = 404;
-        /// <summary>
-        /// 405 has texts ErrorCode405_CN and ErrorCode405_EN ("Method Not Allowed").
-        /// </summary>
         public const int ErrorCode405_Code = 405;
-        /// <summary>
-        /// 406 has a message pair whose English side is "Not Acceptable".
-        /// </summary>
         public const int ErrorCode406_Code = 406;
-        /// <summary>
-        /// 407 lies between 406 and 409, which both have texts, but has none of its own here.
-        /// </summary>
         public const int ErrorCode407_Code = 407;
-        /// <summary>
-        /// 409 has a message pair, ErrorCode409_CN and ErrorCode409_EN ("Conflict").
-        /// </summary>
         public const int ErrorCode409_Code = 409;
-        /// <summary>
-        /// 410 is a bare number here, with no Chinese or English text defined for it.
-        /// </summary>
         public const int ErrorCode410_Code = 410;
-        /// <summary>
-        /// 412 has neither text, so only its numeric value is available from this class.
-        /// </summary>
         public const int ErrorCode412_Code = 412;
-        /// <summary>
-        /// 413 is another value-only 4xx number.
-        /// </summary>
         public const int ErrorCode413_Code = 413;
-        /// <summary>
-        /// 414 is defined by value alone; its name's digits and value agree.
-        /// </summary>
         public const int ErrorCode414_Code = 414;
-        /// <summary>
-        /// 415 is the last 4xx value with texts; its English text is "Unsupported Media Type".
-        /// </summary>
         public const int ErrorCode415_Code = 415;
-        /// <summary>
-        /// 416 starts a stretch of 4xx numbers that have no message pair.
-        /// </summary>
         public const int ErrorCode416_Code = 416;
-        /// <summary>
-        /// 422 is a value-only code within that stretch.
-        /// </summary>
         public const int ErrorCode422_Code = 422;
-        /// <summary>
-        /// 423 follows 422 and likewise has no text.
-        /// </summary>
         public const int ErrorCode423_Code = 423;
-        /// <summary>
-        /// 424 is another number in the untexted 4xx stretch.
-        /// </summary>
         public const int ErrorCode424_Code = 424;
-        /// <summary>
-        /// 426 has neither a _CN nor an _EN constant under its number.
-        /// </summary>
         public const int ErrorCode426_Code = 426;
-        /// <summary>
-        /// 428 is defined only as a number.
-        /// </summary>
         public const int ErrorCode428_Code = 428;
-        /// <summary>
-        /// 429 has no message pair in this class.
-        /// </summary>
         public const int ErrorCode429_Code = 429;
-        /// <summary>
-        /// 431 is value only, like the other numbers from 416 upward.
-        /// </summary>
         public const int ErrorCode431_Code = 431;
-        /// <summary>
-        /// 451 is the highest 4xx value; none of 416 to 451 has a message pair.
-        /// </summary>
         public const int ErrorCode451_Code = 451;
-        /// <summary>
-        /// 500 has texts ErrorCode500_CN and ErrorCode500_EN ("Internal Server Error").
-        /// </summary>
         public const int ErrorCode500_Code = 500;
-        /// <summary>
-        /// 501 is value only; among the 5xx numbers only 500 and 503 have texts.
-        /// </summary>
         public const int ErrorCode501_Code = 501;
-        /// <summary>
-        /// 502 sits between the two texted 5xx values, 500 and 503, and has no text itself.
-        /// </summary>
         public const int ErrorCode502_Code = 502;
-        /// <summary>
-        /// 503 is paired with ErrorCode503_CN and ErrorCode503_EN, the latter "Service
-        /// Unavailable".
-        /// </summary>
         public const int ErrorCode503_Code = 503;
-        /// <summary>
-        /// 504 has no message pair in this class.
-        /// </summary>
         public const int ErrorCode504_Code = 504;
-        /// <summary>
-        /// 505 is defined by its number alone.
-        /// </summary>
         public const int ErrorCode505_Code = 505;
-        /// <summary>
-        /// 506 is another value-only 5xx code.
-        /// </summary>
         public const int ErrorCode506_Code = 506;
-        /// <summary>
-        /// 507 has neither a Chinese nor an English text here.
-        /// </summary>
         public const int ErrorCode507_Code = 507;
-        /// <summary>
-        /// 508 is the last of the consecutive 5xx run that begins at 500; the next value is 510.
-        /// </summary>
         public const int ErrorCode508_Code = 508;
-        /// <summary>
-        /// 510 is value only and breaks the run after 508.
-        /// </summary>
         public const int ErrorCode510_Code = 510;
-        /// <summary>
-        /// 511 is the highest three-digit code and has no text.
-        /// </summary>
         public const int ErrorCode511_Code = 511;
-        /// <summary>
-        /// 1000 begins the login-related numbers, whose texts are ErrorCode1000_CN and
-        /// ErrorCode1000_EN; being four digits, none of 1000 to 1004 is a valid HTTP status, which
-        /// is always three digits.
-        /// </summary>
         public const int ErrorCode1000_Code = 1000;
-        /// <summary>
-        /// 1001 has texts for an expired login: ErrorCode1001_CN and ErrorCode1001_EN.
-        /// </summary>
         public const int ErrorCode1001_Code = 1001;
-        /// <summary>
-        /// 1002 is paired with texts for a user that does not exist.
-        /// </summary>
         public const int ErrorCode1002_Code = 1002;
-        /// <summary>
-        /// 1003 is paired with texts for a wrong password.
-        /// </summary>
         public const int ErrorCode1003_Code = 1003;
-        /// <summary>
-        /// 1004's texts report a locked account after too many attempts; this class holds no
-        /// attempt count or lock time.
-        /// </summary>
         public const int ErrorCode1004_Code = 1004;
-        /// <summary>
-        /// 5999 is the catch-all: its texts ErrorCode5999_CN and ErrorCode5999_EN read "Undefined
-        /// error", the only general-purpose message here, and its value lies far above every other
-        /// number.
-        /// </summary>
         public const int ErrorCode5999_Code = 5999;
 
         /// <summary>
