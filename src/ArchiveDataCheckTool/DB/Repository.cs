@@ -115,11 +115,11 @@ namespace ArchiveDataCheckTool.DB
                             break;
                     }
                 }
-                var columnNames = string.Join(", ", properties.Where(p => !IsAutoIncrementPrimaryKeyAndAutoI(p)).Select(p => p.Name));
-                var columnValues = string.Join(", ", properties.Where(p => !IsAutoIncrementPrimaryKeyAndAutoI(p)).Select(p => "@" + p.Name));
+                var columnNames = string.Join(", ", properties.Where(p => !IsAutoIncrementPrimaryKeyOrAutoIncrement(p)).Select(p => p.Name));
+                var columnValues = string.Join(", ", properties.Where(p => !IsAutoIncrementPrimaryKeyOrAutoIncrement(p)).Select(p => "@" + p.Name));
                 var sqlString = $"INSERT INTO {type.Name} ({columnNames}) VALUES ({columnValues})";
                 command.CommandText = sqlString;
-                foreach (var property in properties.Where(p => !IsAutoIncrementPrimaryKeyAndAutoI(p)))
+                foreach (var property in properties.Where(p => !IsAutoIncrementPrimaryKeyOrAutoIncrement(p)))
                 {
                     command.Parameters.AddWithValue("@" + property.Name, property.GetValue(entity) ?? DBNull.Value);
                 }
@@ -141,8 +141,8 @@ namespace ArchiveDataCheckTool.DB
                     {
                         var type = typeof(T);
                         var properties = type.GetProperties(BindingFlags.Public | BindingFlags.Instance);
-                        var columnNames = string.Join(", ", properties.Where(p => !IsAutoIncrementPrimaryKeyAndAutoI(p)).Select(p => p.Name));
-                        var columnValues = string.Join(", ", properties.Where(p => !IsAutoIncrementPrimaryKeyAndAutoI(p)).Select(p => "@" + p.Name));
+                        var columnNames = string.Join(", ", properties.Where(p => !IsAutoIncrementPrimaryKeyOrAutoIncrement(p)).Select(p => p.Name));
+                        var columnValues = string.Join(", ", properties.Where(p => !IsAutoIncrementPrimaryKeyOrAutoIncrement(p)).Select(p => "@" + p.Name));
                         var sqlString = $"INSERT INTO {type.Name} ({columnNames}) VALUES ({columnValues})";
 
                         command.CommandText = sqlString;
@@ -152,7 +152,7 @@ namespace ArchiveDataCheckTool.DB
                             foreach (var entity in entities)
                             {
                                 command.Parameters.Clear();
-                                foreach (var property in properties.Where(p => !IsAutoIncrementPrimaryKeyAndAutoI(p)))
+                                foreach (var property in properties.Where(p => !IsAutoIncrementPrimaryKeyOrAutoIncrement(p)))
                                 {
                                     command.Parameters.AddWithValue("@" + property.Name, property.GetValue(entity) ?? DBNull.Value);
                                 }
@@ -175,14 +175,14 @@ namespace ArchiveDataCheckTool.DB
         /// </summary>
         /// <param name="property"></param>
         /// <returns></returns>
-        private bool IsAutoIncrementPrimaryKeyAndAutoI(PropertyInfo property)
+        private bool IsAutoIncrementPrimaryKeyOrAutoIncrement(PropertyInfo property)
         {
             // 检查字段是否是主键并且自增
             var key = property.GetCustomAttribute<PrimaryKeyAttribute>();
             // 检查字段是否是自增字段
-            var key1 = property.GetCustomAttribute<AutoIncrementAttribute>();
+            var autoIncrement = property.GetCustomAttribute<AutoIncrementAttribute>();
             return property.Name.Equals("Id", StringComparison.OrdinalIgnoreCase) && key != null && key.AutoIncrement &&
-                   (property.PropertyType == typeof(int) || property.PropertyType == typeof(long) || property.PropertyType == typeof(string)) || key1 != null;
+                   (property.PropertyType == typeof(int) || property.PropertyType == typeof(long) || property.PropertyType == typeof(string)) || autoIncrement != null;
         }
         /// <summary>
         /// Query all
@@ -244,8 +244,8 @@ namespace ArchiveDataCheckTool.DB
         /// <returns></returns>
         public T QueryFirstOrDefault(string filter = "", SqliteParameter[] parameters = null)
         {
-            var order = QueryAll(filter, parameters);
-            if (order.Count > 0) { return order[0]; }
+            var list = QueryAll(filter, parameters);
+            if (list.Count > 0) { return list[0]; }
             return default;
         }
         /// <summary>

@@ -128,8 +128,8 @@ public class Repository2
 
             // 自动插入带默认值的信息
             PropertyInfo[] properties = type.GetProperties(BindingFlags.Instance | BindingFlags.Public);
-            string columns = string.Join(", ", properties.Where(p => !IsAutoIncrementPrimaryKeyAndAutoI(p)).Select(p => p.Name));
-            string values = string.Join(", ", properties.Where(p => !IsAutoIncrementPrimaryKeyAndAutoI(p)).Select(p => "@" + p.Name));
+            string columns = string.Join(", ", properties.Where(p => !IsAutoIncrementPrimaryKeyOrAutoIncrement(p)).Select(p => p.Name));
+            string values = string.Join(", ", properties.Where(p => !IsAutoIncrementPrimaryKeyOrAutoIncrement(p)).Select(p => "@" + p.Name));
             // 获取带默认属性的 DataRules 信息，并根据情况自动更新数据
             var dataRules = ConfigHelper.GetDataRules("DataRules.json", type.Name ?? "").Where(a => !string.IsNullOrWhiteSpace(a.DefaultValue)).ToList();
             foreach (var rule in dataRules)
@@ -151,7 +151,7 @@ public class Repository2
             string sqlQuery = $"INSERT INTO {type.Name} ({columns}) VALUES ({values})";
             command.CommandText = sqlQuery;
 
-            foreach (var property in properties.Where(p => !IsAutoIncrementPrimaryKeyAndAutoI(p)))
+            foreach (var property in properties.Where(p => !IsAutoIncrementPrimaryKeyOrAutoIncrement(p)))
             {
                 command.Parameters.AddWithValue("@" + property.Name, property.GetValue(entity) ?? DBNull.Value);
             }
@@ -170,8 +170,8 @@ public class Repository2
             {
                 Type type = typeof(T);
                 PropertyInfo[] properties = type.GetProperties(BindingFlags.Instance | BindingFlags.Public);
-                string columns = string.Join(", ", properties.Where(p => !IsAutoIncrementPrimaryKeyAndAutoI(p)).Select(p => p.Name));
-                string values = string.Join(", ", properties.Where(p => !IsAutoIncrementPrimaryKeyAndAutoI(p)).Select(p => "@" + p.Name));
+                string columns = string.Join(", ", properties.Where(p => !IsAutoIncrementPrimaryKeyOrAutoIncrement(p)).Select(p => p.Name));
+                string values = string.Join(", ", properties.Where(p => !IsAutoIncrementPrimaryKeyOrAutoIncrement(p)).Select(p => "@" + p.Name));
                 string sqlQuery = $"INSERT INTO {type.Name} ({columns}) VALUES ({values})";
 
                 command.CommandText = sqlQuery;
@@ -181,7 +181,7 @@ public class Repository2
                     foreach (var entity in entities)
                     {
                         command.Parameters.Clear();
-                        foreach (var property in properties.Where(p => !IsAutoIncrementPrimaryKeyAndAutoI(p)))
+                        foreach (var property in properties.Where(p => !IsAutoIncrementPrimaryKeyOrAutoIncrement(p)))
                         {
                             command.Parameters.AddWithValue("@" + property.Name, property.GetValue(entity) ?? DBNull.Value);
                         }
@@ -199,7 +199,7 @@ public class Repository2
     }
 
     // 检测是不是自增ID或者带自增特性的属性
-    private bool IsAutoIncrementPrimaryKeyAndAutoI(PropertyInfo property)
+    private bool IsAutoIncrementPrimaryKeyOrAutoIncrement(PropertyInfo property)
     {
         PrimaryKeyAttribute primaryKeyAttr = property.GetCustomAttribute<PrimaryKeyAttribute>();
         AutoIncrementAttribute autoIncrementAttr = property.GetCustomAttribute<AutoIncrementAttribute>();
