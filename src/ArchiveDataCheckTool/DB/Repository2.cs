@@ -269,7 +269,7 @@ public class Repository2
         List<T> list = QueryAll<T>(filter, parameters);
         if (list.Count > 0)
         {
-            return list[0]!;
+            return list[0];
         }
         return default;
     }
