@@ -18,18 +18,17 @@ namespace ArchiveDataCheckTool.DB
 
         private void CreateDate()
         {
-            bool flag = File.Exists(Environment.CurrentDirectory + "\\dasql.sqlite");
-            if (!flag)
+            if (!File.Exists(Environment.CurrentDirectory + "\\dasql.sqlite"))
             {
-                this.CreateTable<AcquisitionProject>()  ;
+                this.CreateTable<AcquisitionProject>();
             }
         }
 
         // 创建表
 
-        public void CreateTable<T>()     where T : class
+        public void CreateTable<T>() where T : class
         {
-            using (SqliteConnection  connection = new SqliteConnection(("Data Source=dasql.sqlite")))
+            using (SqliteConnection connection = new SqliteConnection("Data Source=dasql.sqlite"))
             {
                 connection.Open();
                 SqliteCommand command = new SqliteCommand
@@ -75,7 +74,7 @@ namespace ArchiveDataCheckTool.DB
                     {
                         if (primaryKeyAttribute.AutoIncrement)
                         {
-                            stringBuilder.Append(" PRIMARY KEY AUTOINCREMENT"); ;
+                            stringBuilder.Append(" PRIMARY KEY AUTOINCREMENT");
                         }
                         else
                         {
