@@ -13,10 +13,10 @@ namespace ArchiveDataCheckTool.DB
     {
         public SqlFactory()  // 构造方法(构造器)
         {
-            CreateDate();
+            CreateDataDB();
         }
 
-        private void CreateDate()
+        private void CreateDataDB()
         {
             if (!File.Exists(Environment.CurrentDirectory + "\\dasql.sqlite"))
             {
