@@ -73,10 +73,7 @@ namespace ArchiveDataCheckTool.Models.XML
                 files.Add(file);
             }
             root.Add(files);
-            // 2共同组成xml
-            var doc = new XDocument(root);
-
-            return doc;
+            return new XDocument(root);
         }
     }
 
