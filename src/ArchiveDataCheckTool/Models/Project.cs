@@ -207,9 +207,11 @@ namespace ArchiveDataCheckTool.Models
         /// 38、移交单位
         /// </summary>
         [XmlElement(ElementName = "transfer_unit")]
-        public string TransferUnit { get; set; } = "";/// <summary>
-                                                      /// 	39、移交人
-                                                      /// </summary>
+        public string TransferUnit { get; set; } = "";
+
+        /// <summary>
+        /// 	39、移交人
+        /// </summary>
         [XmlElement(ElementName = "handover_person")]
         public string HandoverPerson { get; set; } = "";
 
