@@ -76,11 +76,9 @@ namespace ArchiveDataCheckTool.Common
             try
             {
                 var specialCharacter = DictionaryHelper.GetDicStringValue(ConfigHelper.GetAppConfig(), "SpecialCharacter").Split(",").ToList();
+                foreach (var charItem in specialCharacter)
                 {
-                    foreach (var charItem in specialCharacter)
-                    {
-                        folderName = folderName.Replace(charItem, "");
-                    }
+                    folderName = folderName.Replace(charItem, "");
                 }
             }
             catch (Exception ex)
